@@ -35,7 +35,7 @@ namespace pluginframework
                 doc.WriteText("	(Constants.selectedVenue) Discount");
                 doc.WriteText("");
                 doc.WriteText("");
-                doc.WriteText((new DateTime()).ToString("MMMM dd, yyyy"));
+                doc.WriteText((DateTime.Now).ToString("MMMM dd, yyyy"));
                 doc.WriteText("");
                 doc.WriteText("");
                 doc.WriteText("Account : (customerAccount)");

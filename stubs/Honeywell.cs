@@ -1,0 +1,79 @@
+// Stand-in for Honeywell's printer SDK and for the Bluetooth line printer it reaches:
+// only the members that src/Program.cs calls. The "printer" appends what it is sent
+// to a file named after its address (12 hex digits, then .prn) in the current folder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Honeywell.Connection
+{
+    public abstract class ConnectionBase
+    {
+        readonly string address;
+        string path;
+
+        protected ConnectionBase(string address)
+        {
+            this.address = address;
+        }
+
+        public void Open()
+        {
+            if (address == null || !Regex.IsMatch(address, "^[0-9A-Fa-f]{2}(:?[0-9A-Fa-f]{2}){5}$"))
+                throw new FormatException("Not a Bluetooth address: " + address);
+            path = address.Replace(":", "") + ".prn";
+        }
+
+        public void Write(byte[] data)
+        {
+            if (path == null)
+                throw new InvalidOperationException("The connection is not open.");
+            using (FileStream file = new FileStream(path, FileMode.Append))
+                file.Write(data, 0, data.Length);
+        }
+    }
+
+    public class Connection_Bluetooth32Feet : ConnectionBase
+    {
+        Connection_Bluetooth32Feet(string address) : base(address) { }
+
+        public static ConnectionBase CreateClient(string address)
+        {
+            return new Connection_Bluetooth32Feet(address);
+        }
+    }
+}
+
+namespace Honeywell.Printer
+{
+    public class DocumentExPCL_LP
+    {
+        readonly int fontIndex;
+        readonly List<string> lines = new List<string>();
+
+        public DocumentExPCL_LP(int fontIndex)
+        {
+            this.fontIndex = fontIndex;
+        }
+
+        public void WriteText(string text)
+        {
+            lines.Add(text);
+        }
+
+        public byte[] GetDocumentData()
+        {
+            StringBuilder data = new StringBuilder("\x1bw" + (char)fontIndex);
+            foreach (string line in lines)
+                data.Append(line).Append("\r\n");
+            return Encoding.ASCII.GetBytes(data.ToString());
+        }
+    }
+
+    public class ParametersExPCL_LP
+    {
+        public int FontIndex { get; set; }
+    }
+}
