@@ -21,7 +21,7 @@ namespace Honeywell.Connection
 
         public void Open()
         {
-            if (address == null || !Regex.IsMatch(address, "^[0-9A-Fa-f]{2}(:?[0-9A-Fa-f]{2}){5}$"))
+            if (!Regex.IsMatch(address, "^[0-9A-Fa-f]{2}(:?[0-9A-Fa-f]{2}){5}$"))
                 throw new FormatException("Not a Bluetooth address: " + address);
             path = address.Replace(":", "") + ".prn";
         }
