@@ -21,38 +21,45 @@ namespace pluginframework
 
                 // The connection must be open before the Write below.
                 printerConnection.Open();
+                try
+                {
 
-                Honeywell.Printer.DocumentExPCL_LP doc = new Honeywell.Printer.DocumentExPCL_LP(8);
+                    Honeywell.Printer.DocumentExPCL_LP doc = new Honeywell.Printer.DocumentExPCL_LP(8);
 
-                Honeywell.Printer.ParametersExPCL_LP parameters = new Honeywell.Printer.ParametersExPCL_LP();
+                    Honeywell.Printer.ParametersExPCL_LP parameters = new Honeywell.Printer.ParametersExPCL_LP();
 
 
-                parameters.FontIndex = 5;
+                    parameters.FontIndex = 5;
 
                 
-                doc.WriteText("");
-                doc.WriteText("");
-                doc.WriteText("	(Constants.selectedVenue) Discount");
-                doc.WriteText("");
-                doc.WriteText("");
-                doc.WriteText((DateTime.Now).ToString("MMMM dd, yyyy"));
-                doc.WriteText("");
-                doc.WriteText("");
-                doc.WriteText("Account : (customerAccount)");
-                doc.WriteText("");
-                doc.WriteText("");
-                doc.WriteText("Name : (customerName)");
-                doc.WriteText("");
-                doc.WriteText("");
-                doc.WriteText("Club Level : (clubLevel)");
-                doc.WriteText("");
-                doc.WriteText("");
-                doc.WriteText("Discount Amount : (discountAmountDisplay)(discountType)");
-                doc.WriteText("");
-                doc.WriteText("");
-                // WriteText only buffers lines in doc, and nothing reaches the printer until this
-                // call sends the whole document at once.
-                printerConnection.Write(doc.GetDocumentData());
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    doc.WriteText("	(Constants.selectedVenue) Discount", parameters);
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    doc.WriteText((DateTime.Now).ToString("MMMM dd, yyyy"), parameters);
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    doc.WriteText("Account : (customerAccount)", parameters);
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    doc.WriteText("Name : (customerName)", parameters);
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    doc.WriteText("Club Level : (clubLevel)", parameters);
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    doc.WriteText("Discount Amount : (discountAmountDisplay)(discountType)", parameters);
+                    doc.WriteText("");
+                    doc.WriteText("");
+                    // WriteText only buffers lines in doc, and nothing reaches the printer until this
+                    // call sends the whole document at once.
+                    printerConnection.Write(doc.GetDocumentData());
+                }
+                finally
+                {
+                    printerConnection.Close();
+                }
                 // Waits for console input so the window stays open after printing.
                 Console.Read();
             }

@@ -2,7 +2,6 @@
 // only the members that src/Program.cs calls. The "printer" appends what it is sent
 // to a file named after its address (12 hex digits, then .prn) in the current folder.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -33,6 +32,11 @@ namespace Honeywell.Connection
             using (FileStream file = new FileStream(path, FileMode.Append))
                 file.Write(data, 0, data.Length);
         }
+
+        public void Close()
+        {
+            path = null;
+        }
     }
 
     public class Connection_Bluetooth32Feet : ConnectionBase
@@ -50,24 +54,27 @@ namespace Honeywell.Printer
 {
     public class DocumentExPCL_LP
     {
-        readonly int fontIndex;
-        readonly List<string> lines = new List<string>();
+        readonly ParametersExPCL_LP defaults = new ParametersExPCL_LP();
+        readonly StringBuilder data = new StringBuilder();
 
         public DocumentExPCL_LP(int fontIndex)
         {
-            this.fontIndex = fontIndex;
+            defaults.FontIndex = fontIndex;
         }
 
         public void WriteText(string text)
         {
-            lines.Add(text);
+            WriteText(text, defaults);
+        }
+
+        // Each line selects its font (ESC 'w' and the font index as one byte) before its text.
+        public void WriteText(string text, ParametersExPCL_LP parameters)
+        {
+            data.Append("\x1bw").Append((char)parameters.FontIndex).Append(text).Append("\r\n");
         }
 
         public byte[] GetDocumentData()
         {
-            StringBuilder data = new StringBuilder("\x1bw" + (char)fontIndex);
-            foreach (string line in lines)
-                data.Append(line).Append("\r\n");
             return Encoding.ASCII.GetBytes(data.ToString());
         }
     }
