@@ -37,7 +37,7 @@ namespace pluginframework
                     doc.WriteText("	(Constants.selectedVenue) Discount", parameters);
                     doc.WriteText("");
                     doc.WriteText("");
-                    doc.WriteText((DateTime.Now).ToString("MMMM dd, yyyy"), parameters);
+                    doc.WriteText(DateTime.Now.ToString("MMMM dd, yyyy"), parameters);
                     doc.WriteText("");
                     doc.WriteText("");
                     doc.WriteText("Account : (customerAccount)", parameters);
